@@ -1,0 +1,23 @@
+using System.Runtime.Serialization;
+using Encore.BL.RIAdminFacade;
+
+namespace Encore.Service.DataContainers
+{
+    [DataContract]
+    public class DecommissionModemResponseV1
+    {
+        /// <summary>
+        /// Error code returned by the service operation.
+        /// </summary>
+        [DataMember(Name = "ErrorCode")]
+        public EncoreSAPIFError ErrorCode { get; set; }
+
+        [DataMember(Name = "StatusMessage")]
+        public string StatusMessage { get; set; }
+    }
+
+    [DataContract(Name = "DecommissionModemResponse", Namespace = "")]
+    public class DecommissionModemResponse : DecommissionModemResponseV1
+    {
+    }
+}

@@ -1,0 +1,23 @@
+using System.Runtime.Serialization;
+
+namespace Encore.Service.DataContainers
+{
+    /// <summary>
+    /// Holds wired modem data for ship modem SAP operation.
+    /// </summary>
+    [DataContract(Name = "ShipWiredModemData", Namespace = "")]
+    public class ShipWiredModemDataV2
+    {
+        /// <summary>
+        /// Modem material number.
+        /// </summary>
+        [DataMember(Name = "ModemMaterialNumber")]
+        public string ModemMaterialNumber { get; set; }
+
+        /// <summary>
+        /// Modem serial number.
+        /// </summary>
+        [DataMember(Name = "ModemSerialNumber")]
+        public string ModemSerialNumber { get; set; }
+    }
+}
