@@ -1,5 +1,4 @@
 using System.Runtime.Serialization;
-using Encore.BL.RIAdminFacade;
 
 namespace Encore.Service.DataContainers
 {
